@@ -1,8 +1,6 @@
 #region Using Directives
 
-using DevExpress.Office.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using MelvinixDataLib;
@@ -194,6 +192,8 @@ namespace LanraRel
                 }
             }
             ExcelDetCTL.bsTempCust.DataSource = TempCustList;
+            // The list is the same object on every run, so the grid is told that its rows changed.
+            ExcelDetCTL.bsTempCust.ResetBindings(false);
         }
 
         #endregion Excel Stuff

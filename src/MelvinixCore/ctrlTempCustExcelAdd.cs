@@ -8,7 +8,7 @@ namespace MelvinixCore
         public ctrlTempCustExcelAdd()
         {
             InitializeComponent();
-            // The boxes stack from the top in the order that the designer adds them.
+            // Every box is docked to the top; the designer adds the bottom one first.
             foreach (Control control in Controls)
                 control.Dock = DockStyle.Top;
         }

@@ -77,14 +77,19 @@ namespace DevExpress.Spreadsheet
             return row < Rows.Count && column < Rows[row].Length ? Rows[row][column] : null;
         }
 
-        /// <summary>From the first to the last non-empty row and column, or the first cell.</summary>
+        private Range usedRange;
+
+        /// <summary>From the first to the last non-empty row and column, or the first cell; found once, as
+        /// the rows do not change after loading and the form asks for it for every cell it reads.</summary>
         public Range GetUsedRange()
         {
+            if (usedRange != null)
+                return usedRange;
             var used = Rows.SelectMany((cells, row) => cells.Select((v, column) => new { v, row, column })).Where(c => c.v != null).ToList();
             if (used.Count == 0)
-                return new Range(this, 0, 0, 1, 1);
+                return usedRange = new Range(this, 0, 0, 1, 1);
             int top = used.Min(c => c.row), left = used.Min(c => c.column);
-            return new Range(this, top, left, used.Max(c => c.row) - top + 1, used.Max(c => c.column) - left + 1);
+            return usedRange = new Range(this, top, left, used.Max(c => c.row) - top + 1, used.Max(c => c.column) - left + 1);
         }
 
         public override string ToString() { return Name; }

@@ -175,14 +175,14 @@ namespace LanraRel
             TempCustList.Clear();
             for (int i = RowStart; i < CurRange.RowCount; i++)
             {
-                // Row and column are offsets into the used range, not absolute sheet positions. If
-                // a picker has no selection, its SelectedIndex is -1.
-                CellValue Surname = CurRange[i, ExcelAddCTL.cmbSurnameField.SelectedIndex].Value;
-                CellValue Name = CurRange[i, ExcelAddCTL.cmbNameField.SelectedIndex].Value;
-                CellValue Email = CurRange[i, ExcelAddCTL.cmbMailField.SelectedIndex].Value;
-                CellValue ID = CurRange[i, ExcelAddCTL.cmbIDField.SelectedIndex].Value;
-                CellValue Cell = CurRange[i, ExcelAddCTL.cmbCell.SelectedIndex].Value;
-                CellValue Member = CurRange[i, ExcelAddCTL.cmbMember.SelectedIndex].Value;
+                // Row and column are offsets into the used range, not absolute sheet positions. A
+                // picker with no selection gives an empty cell.
+                CellValue Surname = ExcelAddCTL.cmbSurnameField.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbSurnameField.SelectedIndex].Value;
+                CellValue Name = ExcelAddCTL.cmbNameField.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbNameField.SelectedIndex].Value;
+                CellValue Email = ExcelAddCTL.cmbMailField.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbMailField.SelectedIndex].Value;
+                CellValue ID = ExcelAddCTL.cmbIDField.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbIDField.SelectedIndex].Value;
+                CellValue Cell = ExcelAddCTL.cmbCell.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbCell.SelectedIndex].Value;
+                CellValue Member = ExcelAddCTL.cmbMember.SelectedIndex < 0 ? CellValue.Empty : CurRange[i, ExcelAddCTL.cmbMember.SelectedIndex].Value;
                 // A row with an empty e-mail cell is left out of the preview and is not saved.
                 if (!string.IsNullOrEmpty(Email.TextValue))
                 {

@@ -16,6 +16,8 @@ namespace DevExpress.Spreadsheet
 
         public CellValue(object value) { this.value = value; }
 
+        public static readonly CellValue Empty = new CellValue(null);
+
         public bool IsEmpty { get { return value == null; } }
         public bool IsText { get { return value is string; } }
         public bool IsNumeric { get { return value is double; } }
@@ -56,7 +58,12 @@ namespace DevExpress.Spreadsheet
 
         public Cell this[int row, int column]
         {
-            get { return new Cell { ColumnIndex = left + column, Value = new CellValue(sheet.Value(top + row, left + column)) }; }
+            get
+            {
+                if (row < 0 || column < 0)
+                    throw new ArgumentOutOfRangeException();
+                return new Cell { ColumnIndex = left + column, Value = new CellValue(sheet.Value(top + row, left + column)) };
+            }
         }
     }
 

@@ -59,6 +59,10 @@ public class ImportExcelTests
             add.seRowStart.Value = 4;
             add.btnProcessFile.PerformClick();
             Assert.Equal(new[] { "Dan", "Finn" }, Preview(form).Select(r => r.CustName));
+
+            add.cmbMember.SelectedIndex = -1;
+            add.btnProcessFile.PerformClick();
+            Assert.Equal(new[] { "", "" }, Preview(form).Select(r => r.MemberNumber));
         }
     }
 

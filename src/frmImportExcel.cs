@@ -260,8 +260,8 @@ namespace LanraRel
             // The pool returns "number,poolId". The first part becomes the customer number and the
             // second must parse as an int, because that id is what gets marked as used.
             string[] custnum = NewCustNumber.Split(new char[] { ',' });
-            NewCustNumber = custnum[0].ToString();
-            PoolField = Convert.ToInt32(custnum[1].ToString());
+            NewCustNumber = custnum[0];
+            PoolField = Convert.ToInt32(custnum[1]);
             NumberPool.SetAsUsedPoolNumber(PoolField, NumberPool.NumberType.Debtor);
             return NewCustNumber;
         }

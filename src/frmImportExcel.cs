@@ -18,7 +18,7 @@ namespace LanraRel
     {
         #region Fields
 
-        public int PoolField;
+        public int PoolID;
         private MelvinixDataContext FDB = new MelvinixDataContext();
         private MelvinixCore.ctrlTempCustExcelAdd ExcelAddCTL = new MelvinixCore.ctrlTempCustExcelAdd();
         private MelvinixCore.ctrlTempCustExcelDetails ExcelDetCTL = new MelvinixCore.ctrlTempCustExcelDetails();
@@ -261,8 +261,8 @@ namespace LanraRel
             // second must parse as an int, because that id is what gets marked as used.
             string[] custnum = NewCustNumber.Split(new char[] { ',' });
             NewCustNumber = custnum[0];
-            PoolField = Convert.ToInt32(custnum[1]);
-            NumberPool.SetAsUsedPoolNumber(PoolField, NumberPool.NumberType.Debtor);
+            PoolID = Convert.ToInt32(custnum[1]);
+            NumberPool.SetAsUsedPoolNumber(PoolID, NumberPool.NumberType.Debtor);
             return NewCustNumber;
         }
 

@@ -158,8 +158,7 @@ namespace LanraRel
             while (columnNumber >= 0)
             {
                 decimal currentLetterNumber = columnNumber % 26;
-                // Adding 65 maps 0..25 onto 'A'..'Z'.
-                char currentLetter = (char)(currentLetterNumber + 65);
+                char currentLetter = (char)(currentLetterNumber + 'A');
                 columnString = currentLetter + columnString;
                 columnNumber = (columnNumber - (currentLetterNumber + 1)) / 26;
             }
